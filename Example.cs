@@ -15,12 +15,14 @@ ModularFloor modularFloor = floor.AddComponent(new ModularFloor
 	center = new Vector2Int { x = 1, y = 1 }
 });
 modularFloor.RefreshMeshes();
+modularFloor.RefreshMeshes(true);
+Console.WriteLine(string.Join(" ", floorFilter.sharedMesh.vertices));
+modularFloor.RefreshMeshes();
 foreach (Transform child in floor.transform.children)
 {
 	Console.WriteLine(child.position);
 }
-modularFloor.RefreshMeshes(true);
-Console.WriteLine(string.Join(" ", floorFilter.sharedMesh.vertices));
+Console.WriteLine(floorFilter.sharedMesh == null);
 modularFloor.mesh = null;
 try
 {

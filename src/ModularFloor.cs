@@ -21,18 +21,14 @@ public class ModularFloor : MonoBehaviour
 		{
 			throw new MissingReferenceException("Mesh field not set to an instance of an object.");
 		}
-		// Earlier tile objects are destroyed only in the non-merge path.
-		if (!useMerge)
+		for (int i = 0; i < this.filters.Count; i++)
 		{
-			for (int i = 0; i < this.filters.Count; i++)
+			if (this.filters[i] != null)
 			{
-				if (this.filters[i] != null)
-				{
-					UnityEngine.Object.DestroyImmediate(this.filters[i].gameObject);
-				}
+				UnityEngine.Object.DestroyImmediate(this.filters[i].gameObject);
 			}
-			this.filters.Clear();
 		}
+		this.filters.Clear();
 		this.filters = new List<MeshFilter>();
 		for (int j = 0; j < this.size.x / this.assetSize.x; j++)
 		{
@@ -56,6 +52,10 @@ public class ModularFloor : MonoBehaviour
 			global::UnityEngine.Mesh mesh = new global::UnityEngine.Mesh();
 			mesh.CombineMeshes(array, true, true, true);
 			this.meshFilter.mesh = mesh;
+		}
+		else if (this.meshFilter != null)
+		{
+			this.meshFilter.mesh = null;
 		}
 	}
 

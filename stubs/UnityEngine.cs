@@ -64,15 +64,9 @@ namespace UnityEngine
 
 	public class MeshFilter : MonoBehaviour
 	{
-		public Mesh sharedMesh;
+		public Mesh mesh;
 
-		public Mesh mesh
-		{
-			set
-			{
-				this.sharedMesh = value;
-			}
-		}
+		public Mesh sharedMesh => this.mesh;
 	}
 
 	public class Transform
