@@ -49,7 +49,7 @@ public class ModularFloor : MonoBehaviour
 				UnityEngine.Object.DestroyImmediate(this.filters[l].gameObject);
 			}
 			this.filters.Clear();
-			global::UnityEngine.Mesh mesh = new global::UnityEngine.Mesh();
+			Mesh mesh = new Mesh();
 			mesh.CombineMeshes(array, true, true, true);
 			this.meshFilter.mesh = mesh;
 		}
