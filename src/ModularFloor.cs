@@ -34,7 +34,7 @@ public class ModularFloor : MonoBehaviour
 		{
 			for (int k = 0; k < this.size.y / this.assetSize.y; k++)
 			{
-				this.filters.Add(UnityEngine.Object.Instantiate<GameObject>(this.mesh, base.transform.position + new Vector3((float)this.center.x, 0f, (float)this.center.y) + base.transform.TransformVector(new Vector3((float)(j * this.assetSize.x), 0f, (float)(k * this.assetSize.y))), base.transform.rotation, base.transform).GetComponent<MeshFilter>());
+				this.filters.Add(UnityEngine.Object.Instantiate(this.mesh, base.transform.position + new Vector3(this.center.x, 0f, this.center.y) + base.transform.TransformVector(new Vector3(j * this.assetSize.x, 0f, k * this.assetSize.y)), base.transform.rotation, base.transform).GetComponent<MeshFilter>());
 			}
 		}
 		if (useMerge)
